@@ -27,6 +27,8 @@ namespace ProcessSheetConverter
             // Both grids are double buffered to cut flicker while they repaint.
             ControlSetting.SetDgvDoubleBuffered(this.dgvCSV);
             this.cmbProfile.ComboBox.DisplayMember = nameof(SheetSetting.Name);
+            // Mono draws no text in a drop-down list whose font is taller than the tool strip row.
+            this.cmbProfile.Font = this.Font;
             // Focus is put on the label so no grid cell starts in edit mode, since the input grid
             // enters edit mode when a cell gets focus.
             this.ActiveControl = this.label1;
