@@ -250,6 +250,7 @@ namespace ProcessSheetConverter
         {
             var index = this.dgvUserItem.Rows.Add(string.Empty, string.Empty, string.Empty);
             this.dgvUserItem.CurrentCell = this.dgvUserItem[0, index];
+            this.dgvUserItem.Focus();
         }
 
         private void BtnUpUserItem_Click(object sender, EventArgs e)

@@ -77,8 +77,9 @@ namespace ProcessSheetConverter.Tests
         }
 
         /// <summary>
-        /// Runs action while a timer answers the modal windows it opens: each message box is
-        /// closed and its text returned; the first other modal form is handed to answer.
+        /// Runs action while a timer answers the modal windows it opens: each message box gets its
+        /// first button (OK, Yes) and its text is returned; the first other modal form is handed
+        /// to answer.
         /// </summary>
         public static List<string> Answering(Action action, Action<Form> answer = null)
         {
@@ -91,7 +92,7 @@ namespace ProcessSheetConverter.Tests
                     if (form.GetType().Name == "MessageBoxForm")
                     {
                         messages.Add(Get<string>(form, "msgbox_text"));
-                        form.Close();
+                        Get<Button[]>(form, "buttons")[0].PerformClick();
                     }
                     else if (form.Modal && answer != null)
                     {
