@@ -45,13 +45,16 @@ namespace ProcessSheetConverter
             this.cmbProfile.SelectedIndexChanged -= this.CmbProfile_SelectedIndexChanged;
             this.cmbProfile.Items.Clear();
             this.cmbProfile.Items.AddRange(settings.SheetSettings.ToArray());
-            // 保存されている番目の位置が存在しなければ0にする
-            this.cmbProfile.SelectedIndex = this.cmbProfile.Items.Count > 0 && settings.ProfileIndex >= this.cmbProfile.Items.Count ? 0 : settings.ProfileIndex;
+            // 保存されている番目の位置が存在しなければ0にする（プロファイルが無ければ未選択）
+            this.cmbProfile.SelectedIndex = settings.ProfileIndex < 0 || settings.ProfileIndex >= this.cmbProfile.Items.Count ? Math.Min(0, this.cmbProfile.Items.Count - 1) : settings.ProfileIndex;
             this.cmbProfile.SelectedIndexChanged += this.CmbProfile_SelectedIndexChanged;
             this.chkOpenSavedFile.Checked = settings.OpenSavedFile;
 
             var setting = (SheetSetting)this.cmbProfile.SelectedItem;
-            this.InitUserInputItem(setting);
+            if (setting != null)
+            {
+                this.InitUserInputItem(setting);
+            }
 
             try
             {
@@ -64,7 +67,7 @@ namespace ProcessSheetConverter
 
                 // 第一引数にCSVファイル名が与えられていれば開く
                 // ただしダブルクリック等ではなくデバッグ実行で引数があると起こるので要注意
-                if (Environment.GetCommandLineArgs().Length >= 2 && File.Exists(this.dlgOpen.FileName))
+                if (setting != null && Environment.GetCommandLineArgs().Length >= 2 && File.Exists(this.dlgOpen.FileName))
                 {
                     this.CSV = new CSVData(this.dlgOpen.FileName, setting);
 
@@ -86,8 +89,8 @@ namespace ProcessSheetConverter
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             var settings = SaveData.Ins.Settings;
-            // The index is stored as is, even -1, and the load code reads it back as the start
-            // selection.
+            // The index is stored as is, even -1; the load code selects the first profile for an
+            // index that does not exist.
             settings.ProfileIndex = this.cmbProfile.SelectedIndex;
             settings.OpenSavedFile = this.chkOpenSavedFile.Checked;
 

@@ -103,6 +103,25 @@ namespace ProcessSheetConverter.Tests
         }
 
         [Fact]
+        public void StartWithAStoredIndexOfNoProfileSelectsTheFirstOrNothing()
+        {
+            SaveData.Ins.Settings.ProfileIndex = -1;
+            using (var form = Probe.OpenMainForm())
+            {
+                Assert.Equal(0, Probe.Get<ToolStripComboBox>(form, "cmbProfile").SelectedIndex);
+                Assert.Equal(10, Probe.Get<DataGridView>(form, "dgvInputItem").RowCount);
+            }
+
+            SaveData.Ins.Settings.SheetSettings.Clear();
+            SaveData.Ins.Settings.ProfileIndex = 0;
+            using (var form = Probe.OpenMainForm())
+            {
+                Assert.Equal(-1, Probe.Get<ToolStripComboBox>(form, "cmbProfile").SelectedIndex);
+                Assert.Equal(0, Probe.Get<DataGridView>(form, "dgvInputItem").RowCount);
+            }
+        }
+
+        [Fact]
         public void CsvWhoseColumnCountDiffersShowsOnlyTheErrorColumn()
         {
             SaveData.Ins.Settings.SheetSettings[0].ColumnSequence = new List<int>() { -1, 0, -2, 1 };
