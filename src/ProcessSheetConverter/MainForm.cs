@@ -441,19 +441,19 @@ namespace ProcessSheetConverter
             {
                 // The loaded CSV is passed in so the column settings can show its data; it may
                 // still be null if no file has been read.
-                var dlg = new SettingForm(this.CSV, this.cmbProfile.SelectedIndex, tabIndex);
-
-                if (dlg.ShowDialog(this) == DialogResult.OK)
+                using (var dlg = new SettingForm(this.CSV, this.cmbProfile.SelectedIndex, tabIndex))
                 {
-                    // Items.Clear and setting SelectedIndex raise SelectedIndexChanged, which
-                    // rebuilds the user items and the CSV table with the edited profile.
-                    this.cmbProfile.Items.Clear();
-                    this.cmbProfile.Items.AddRange(SaveData.Ins.Settings.SheetSettings.ToArray());
-                    // An index past the end, for example after a profile was deleted, falls back
-                    // to the first profile.
-                    this.cmbProfile.SelectedIndex = dlg.Index >= this.cmbProfile.Items.Count ? 0 : dlg.Index;
+                    if (dlg.ShowDialog(this) == DialogResult.OK)
+                    {
+                        // Items.Clear and setting SelectedIndex raise SelectedIndexChanged, which
+                        // rebuilds the user items and the CSV table with the edited profile.
+                        this.cmbProfile.Items.Clear();
+                        this.cmbProfile.Items.AddRange(SaveData.Ins.Settings.SheetSettings.ToArray());
+                        // An index past the end, for example after a profile was deleted, falls back
+                        // to the first profile.
+                        this.cmbProfile.SelectedIndex = dlg.Index >= this.cmbProfile.Items.Count ? 0 : dlg.Index;
+                    }
                 }
-                dlg.Dispose();
             }
             catch (CommonErrorException x)
             {
