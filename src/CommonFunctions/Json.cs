@@ -82,9 +82,9 @@ namespace CommonFunctions
 
         public void LoadSettings()
         {
+            var path = Path.Combine(appDataPath, appDataFileName);
             try
             {
-                var path = Path.Combine(appDataPath, appDataFileName);
                 // With no file, the defaults built in the constructor stay in place.
                 if (!File.Exists(path))
                 {
@@ -105,9 +105,12 @@ namespace CommonFunctions
             }
             catch (Exception ex)
             {
-                // Read or parse failures are only logged and the settings keep whatever was set
-                // before the failure.
+                // On a read or parse failure the settings stay the defaults, and the file is moved
+                // aside so that the next save does not overwrite the user's profiles.
                 Console.WriteLine(ex.Message);
+                File.Delete(path + ".bak");
+                File.Move(path, path + ".bak");
+                MessageBox.Show($"設定ファイルを読み込めないため、既定の設定を使います。元のファイルは {path}.bak に移しました。{Environment.NewLine}{ex.Message}", string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
     }
