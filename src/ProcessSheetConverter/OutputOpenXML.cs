@@ -31,7 +31,7 @@ namespace ProcessSheetConverter
                 ActiveWorksheet = Workbook.Worksheet(1);
                 // User items are written before any block is copied, so items placed inside the
                 // first page are copied along with it.
-                WriteUsetInputValue();
+                WriteUserInputValue();
                 if (!Setting.Use2Page)
                 {
                     Create1PageType(TableData.GetLength(0));
@@ -63,7 +63,7 @@ namespace ProcessSheetConverter
         /// <summary>
         /// ユーザ入力項目を書き込む。
         /// </summary>
-        private void WriteUsetInputValue()
+        private void WriteUserInputValue()
         {
             foreach (var (itemData, value) in UserInputData)
             {
