@@ -63,8 +63,8 @@ namespace ProcessSheetConverter
             double num = 0;
             for (int i = 0; i < colList.Count; i++)
             {
-                int ten = colList.Count - i - 1;
-                num += colList[i] * Math.Pow(26, ten);
+                int exponent = colList.Count - i - 1;
+                num += colList[i] * Math.Pow(26, exponent);
             }
             if (num <= 0)
             {
