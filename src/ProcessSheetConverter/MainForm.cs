@@ -135,8 +135,7 @@ namespace ProcessSheetConverter
                     this.dlgOpen.FileName = Path.GetFileName(this.dlgOpen.FileName);
                 }
 
-                var dlgResult = this.dlgOpen.ShowDialog(this);
-                if (dlgResult == DialogResult.OK)
+                if (this.dlgOpen.ShowDialog(this) == DialogResult.OK)
                 {
                     this.CSV = new CSVData(this.dlgOpen.FileName, setting);
 
